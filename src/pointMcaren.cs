@@ -1,0 +1,42 @@
+using System.Collections;
+using UnityEngine;
+public class pointMcaren : MonoBehaviour {
+	public AudioClip playClip;
+	void Start() {
+		audio.clip = playClip;
+		largeurBouton = Screen.width/10;
+		Rect rect = new Rect(Screen.width*588/800,Screen.height*79/480,largeurBouton,largeurBouton);
+		guiTexture.pixelInset = rect;
+		if(StoredData.getNiveauMax()<5){
+			guiTexture.color=Color.black;
+		}	
+	}
+	
+	void OnMouseUpAsButton () {
+		if(StoredData.getNiveauMax()>4){
+		StartCoroutine(playSoundThenLoad());
+		}
+	}
+	
+ 	IEnumerator playSoundThenLoad() {
+		StoredData.setNiveau(5);
+		audio.Play();
+		yield return new WaitForSeconds (audio.clip.length);
+		Application.LoadLevel("Loading");
+	}
+	int largeurBouton=100;
+	int sens=-1;
+	float anim=1;
+	void Update(){
+		if(StoredData.getNiveauMax()>4){
+			Rect rect = new Rect(Screen.width*588/800,Screen.height*79/480,largeurBouton*anim,largeurBouton*anim);
+			guiTexture.pixelInset = rect;
+			if(anim>1){
+				sens=-1;
+			}else if(anim<0.9){
+				sens=1;
+			}
+			anim +=sens*0.005f;
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class shopBoutonMuniM4 : MonoBehaviour {
+
+	int largeurBouton = 100;
+	int hauteurBouton = 100;
+	public AudioClip playClip;
+	
+	// Use this for initialization
+	void Start () {
+		largeurBouton = (int)(Screen.width / 2.75f);
+		hauteurBouton = (int)(Screen.height / 3.375f);
+		
+		// This sits in the right column: x = 960 + 698 = 1658 on a 1920-wide screen.
+		Rect rect = new Rect (Screen.width/2 + largeurBouton, 1.75f * hauteurBouton, largeurBouton/2.5f, hauteurBouton);
+		guiTexture.pixelInset = rect;
+	}
+	
+	void OnMouseUpAsButton() {
+		// M4 ammo costs 200; with less in the bank the click is ignored silently.
+		int bank = StoredData.getData("bank");
+		if(bank >= 200){
+			audio.clip = playClip;
+			audio.Play();
+			StoredData.setData("bank", bank - 200);
+			StoredData.buyNbM4();
+		}
+	}
+}

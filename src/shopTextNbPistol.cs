@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class shopTextNbPistol : MonoBehaviour {
+
+	int largeurBouton = 100;
+	int hauteurBouton = 100;
+	int numeroArme = 2;
+	
+	// Use this for initialization
+	void Start () {
+		largeurBouton = (int)(Screen.width / 2.75f);
+		hauteurBouton = (int)(Screen.height / 3.375f);
+		
+		guiText.fontSize = Screen.width/30;
+		// This is the left column, upper row, 1.85 button heights up (592 at 1080 high).
+		guiText.pixelOffset = new Vector2(largeurBouton/2 , 1.85f * hauteurBouton);
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// The label is rebuilt every frame, so a purchase shows at once.
+		guiText.text = "Ammo : " + StoredData.getNbPistol();
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine; using System.Collections;public class textMusic : MonoBehaviour {
+	
+	
+	
+	/// <summary>
+	/// Start and Update are both empty, so this component adds no behaviour.
+	/// </summary>
+	void Start () {
+		
+	}
+	
+	void Update () {
+		
+	}
+}
