@@ -85,6 +85,10 @@ public class Scenes {
 				go.SendMessage("Update");
 	}
 
+	public static string flagsOn(FPSInput input) {
+		return string.Join(" ", typeof(FPSInput).GetFields().Where(field => field.Name.StartsWith("simul") && (bool)field.GetValue(input)).Select(field => field.Name));
+	}
+
 	public static bool settle() {
 		if (Application.urlOpened != null) {
 			Console.WriteLine("url: " + Application.urlOpened);
@@ -113,9 +117,8 @@ public class Scenes {
 			}
 			FPSInput input = go.GetComponent<FPSInput>();
 			if (input != null) {
-				foreach (FieldInfo field in typeof(FPSInput).GetFields().Where(field => field.Name.StartsWith("simul") && (bool)field.GetValue(input)))
-					line += " " + field.Name;
-				line += $" moveX {input.moveX} moveY {input.moveY}";
+				string on = flagsOn(input);
+				line += (on == "" ? "" : " " + on) + $" moveX {input.moveX} moveY {input.moveY}";
 			}
 			Console.WriteLine(line);
 		}

@@ -58,6 +58,14 @@ public class GameTest {
 	protected static T script<T>() where T : Component {
 		return Scenes.find(typeof(T).Name).GetComponent<T>();
 	}
+	protected static FPSInput loadTouchLevel() {
+		Application.platform = RuntimePlatform.Android;
+		Screen.width = 1400;
+		Screen.height = 800;
+		Screen.dpi = 300;
+		Scenes.load("Loading");
+		return script<FPSInput>();
+	}
 	protected static void touch(int finger, TouchPhase phase, float x, float y) {
 		Scenes.touches.Add(new Touch { fingerId = finger, phase = phase, position = new Vector2(x, y) });
 	}

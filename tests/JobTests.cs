@@ -212,12 +212,7 @@ public class JobTests : GameTest {
 		frames(1);
 		Assert.True(input.simulMoveForward);
 		Assert.Equal(1, input.moveY);
-		Application.platform = RuntimePlatform.Android;
-		Screen.width = 1400;
-		Screen.height = 800;
-		Screen.dpi = 300;
-		Scenes.load("Loading");
-		input = script<FPSInput>();
+		input = loadTouchLevel();
 		touch(1, TouchPhase.Began, 300, 400);
 		frames(1);
 		touch(1, TouchPhase.Moved, 300, 450);

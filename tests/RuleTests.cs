@@ -1,4 +1,3 @@
-using System.Linq;
 using Reign;
 using UnityEngine;
 using Xunit;
@@ -170,16 +169,7 @@ public class FPSInputRules : GameTest {
 	FPSInput input;
 
 	public FPSInputRules() {
-		Application.platform = RuntimePlatform.Android;
-		Screen.width = 1400;
-		Screen.height = 800;
-		Screen.dpi = 300;
-		Scenes.load("Loading");
-		input = script<FPSInput>();
-	}
-
-	string flagsOn() {
-		return string.Join(" ", typeof(FPSInput).GetFields().Where(field => field.Name.StartsWith("simul") && (bool)field.GetValue(input)).Select(field => field.Name));
+		input = loadTouchLevel();
 	}
 
 	[Theory]
@@ -197,7 +187,7 @@ public class FPSInputRules : GameTest {
 	public void eachTouchZoneEndsAtItsEdge(float x, float y, string flags) {
 		touch(1, TouchPhase.Began, x, y);
 		frames(1);
-		Assert.Equal(flags, flagsOn());
+		Assert.Equal(flags, Scenes.flagsOn(input));
 	}
 
 	[Fact]
@@ -218,7 +208,7 @@ public class FPSInputRules : GameTest {
 		touch(3, TouchPhase.Began, 1100, 200);
 		touch(4, TouchPhase.Began, 1301, 50);
 		frames(1);
-		Assert.Equal("", flagsOn());
+		Assert.Equal("", Scenes.flagsOn(input));
 	}
 
 	[Theory]
@@ -232,7 +222,7 @@ public class FPSInputRules : GameTest {
 		frames(1);
 		touch(1, TouchPhase.Moved, x, y);
 		frames(1);
-		Assert.Equal(flags, flagsOn());
+		Assert.Equal(flags, Scenes.flagsOn(input));
 		Assert.Equal(moveX, input.moveX, 4);
 		Assert.Equal(moveY, input.moveY, 4);
 	}
@@ -256,7 +246,7 @@ public class FPSInputRules : GameTest {
 		touch(1, TouchPhase.Moved, 300, 450);
 		touch(3, TouchPhase.Ended, 1301, 50);
 		frames(1);
-		Assert.Equal("simulMoveForward", flagsOn());
+		Assert.Equal("simulMoveForward", Scenes.flagsOn(input));
 	}
 
 	[Fact]
@@ -266,7 +256,7 @@ public class FPSInputRules : GameTest {
 		Scenes.keys.Add(KeyCode.S);
 		frames(1);
 		Assert.Equal(-1, input.moveY);
-		Assert.Equal("simulMoveForward simulMoveBack", flagsOn());
+		Assert.Equal("simulMoveForward simulMoveBack", Scenes.flagsOn(input));
 	}
 }
 

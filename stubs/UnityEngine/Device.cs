@@ -65,6 +65,13 @@ namespace UnityEngine {
 	public class PlayerPrefs {
 		public static string path = "PlayerPrefs.txt";
 		static Dictionary<string, int> values;
+		static Dictionary<string, int> stored {
+			get {
+				if (values == null)
+					Load();
+				return values;
+			}
+		}
 
 		public static void Load() {
 			values = new Dictionary<string, int>();
@@ -75,23 +82,17 @@ namespace UnityEngine {
 				}
 		}
 		public static int GetInt(string key) {
-			if (values == null)
-				Load();
-			return values.TryGetValue(key, out int value) ? value : 0;
+			return stored.TryGetValue(key, out int value) ? value : 0;
 		}
 		public static void SetInt(string key, int value) {
-			if (values == null)
-				Load();
-			values[key] = value;
+			stored[key] = value;
 		}
 		public static void DeleteAll() {
 			values = new Dictionary<string, int>();
 		}
 		public static void Save() {
-			if (values == null)
-				Load();
 			List<string> lines = new List<string>();
-			foreach (KeyValuePair<string, int> pair in values)
+			foreach (KeyValuePair<string, int> pair in stored)
 				lines.Add(pair.Key + " " + pair.Value);
 			File.WriteAllLines(path, lines);
 		}

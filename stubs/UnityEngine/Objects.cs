@@ -46,8 +46,7 @@ namespace UnityEngine {
 		}
 		public void SendMessage(string methodName, params object[] args) {
 			foreach (Component component in components.ToArray()) {
-				Behaviour behaviour = component as Behaviour;
-				if (!(component is MonoBehaviour) || !behaviour.enabled)
+				if (!(component is MonoBehaviour behaviour) || !behaviour.enabled)
 					continue;
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (method != null)
