@@ -1,4 +1,4 @@
-// Plays the engine's part: builds the scenes of shared/SCENES.md and drives their scripts from commands on standard input.
+// Plays the engine's part: builds the scenes of Scenes.table below and drives their scripts from commands on standard input.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -124,7 +124,7 @@ public class Scenes {
 		}
 		string flags = string.Join(" ", typeof(StoredData).GetFields().Where(field => (bool)field.GetValue(null)).Select(field => field.Name));
 		bool banner = pubReign.ad != null && pubReign.ad.Visible;
-		Console.WriteLine($"volume {AudioListener.volume}, quality {QualitySettings.GetQualityLevel()}, banner {(banner ? "shown" : "hidden")}, flags: {flags}");
+		Console.WriteLine($"volume {AudioListener.volume}, quality {QualitySettings.GetQualityLevel()}, banner {(banner ? "shown" : "hidden")}, interstitials {AdBuddizBinding.adsShown}, flags: {flags}");
 	}
 
 	static void run(string[] words) {
