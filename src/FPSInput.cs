@@ -254,7 +254,7 @@ public class FPSInput : MonoBehaviour
 				}
 				
 				//le doigt lachee
-				if(myTouch.phase ==  TouchPhase.Ended)
+				if(myTouch.phase ==  TouchPhase.Ended || myTouch.phase == TouchPhase.Canceled)
 				{	
 					// Lifting any finger on the right half clears every action flag at once,
 					// including flags another finger is still holding.

@@ -29,7 +29,7 @@ public class shopBoutonMuniSniper : MonoBehaviour {
 		 guiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 	}
 	
-	void OnMouseDownAsButton() {
+	void OnMouseDown() {
 		guiTexture.color = new Color(1.0f, 0.5f, 0.5f, 0.5f);
 	}
 }
