@@ -192,7 +192,7 @@ public class FPSInput : MonoBehaviour
 							// One unit of stick is resol pixels, a third of Screen.dpi. At 300 dpi
 							// a 160 pixel push up gives 1.6: that turns sprint on (unless fire is
 							// held), and moveY is clamped to 1.
-							moveY = (float)(myTouch.position.y - curseurGauche.y)/resol;
+							moveY = (myTouch.position.y - curseurGauche.y)/resol;
 							if(moveY > 1)
 							{
 								// Sprint is only cleared here when fire is held. Otherwise it
@@ -214,7 +214,7 @@ public class FPSInput : MonoBehaviour
 						{
 							simulMoveBack = true;
 							simulMoveForward = false;
-							moveY = (float)(myTouch.position.y - curseurGauche.y)/resol;
+							moveY = (myTouch.position.y - curseurGauche.y)/resol;
 							if(moveY < -1)
 								moveY = -1;
 				
@@ -227,7 +227,7 @@ public class FPSInput : MonoBehaviour
 							simulMoveLeft = false;
 							// The horizontal axis uses a fixed 100 pixels per unit, not resol. A
 							// 50 pixel push right gives 0.5.
-							moveX = (float)(myTouch.position.x - curseurGauche.x)/100;
+							moveX = (myTouch.position.x - curseurGauche.x)/100;
 							if(moveX > 1)
 								moveX = 1;	
 							
@@ -237,7 +237,7 @@ public class FPSInput : MonoBehaviour
 						{
 							simulMoveLeft = true;
 							simulMoveRight = false;
-							moveX = (float)(myTouch.position.x - curseurGauche.x)/100;
+							moveX = (myTouch.position.x - curseurGauche.x)/100;
 							if(moveX < -1)
 								moveX = -1;
 						}
