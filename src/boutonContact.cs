@@ -11,7 +11,7 @@ public class boutonContact : MonoBehaviour {
 		audio.clip = playClip;
 	}
 	
-	IEnumerator playSoundThenLoad() {
+	IEnumerator playSoundThenOpenURL() {
 		audio.Play();
 		yield return new WaitForSeconds (audio.clip.length);
 		Application.OpenURL("mailto:beltevel@gmail.com?subject=VirusInfection2&body=Email from game");	
@@ -19,6 +19,6 @@ public class boutonContact : MonoBehaviour {
 	int largeurBouton=100;
 	int hauteurBouton=100;
 	void OnMouseUpAsButton () {
-		StartCoroutine(playSoundThenLoad());
+		StartCoroutine(playSoundThenOpenURL());
 	}
 }

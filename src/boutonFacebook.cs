@@ -11,7 +11,7 @@ public class boutonFacebook : MonoBehaviour {
 		audio.clip = playClip;
 	}
 	
-	IEnumerator playSoundThenLoad() {
+	IEnumerator playSoundThenOpenURL() {
 		audio.Play();
 		yield return new WaitForSeconds (audio.clip.length);
 			Application.OpenURL("https://www.facebook.com/virusinfection2");
@@ -19,6 +19,6 @@ public class boutonFacebook : MonoBehaviour {
 	int largeurBouton=100;
 	int hauteurBouton=100;
 	void OnMouseUpAsButton () {
-			StartCoroutine(playSoundThenLoad());
+			StartCoroutine(playSoundThenOpenURL());
 	}
 }

@@ -22,9 +22,9 @@ public class textContact : MonoBehaviour {
 	}
 	void OnMouseUpAsButton()
 	{
-		StartCoroutine(playSoundThenLoad());
+		StartCoroutine(playSoundThenOpenURL());
 	}
-	IEnumerator playSoundThenLoad()
+	IEnumerator playSoundThenOpenURL()
 	{
 		audio.Play();
 		// Waits for the whole clip so the click sound finishes before the mail app opens.

@@ -21,10 +21,10 @@ public class textFacebook : MonoBehaviour {
 	}
 	void OnMouseUpAsButton()
 	{
-		StartCoroutine(playSoundThenLoad());
+		StartCoroutine(playSoundThenOpenURL());
 	}
 	
-	IEnumerator playSoundThenLoad()
+	IEnumerator playSoundThenOpenURL()
 	{
 		audio.Play();
 		// Waits for the click sound before leaving the app for the page.
