@@ -9,7 +9,7 @@ public class shopBoutonAK47 : MonoBehaviour
     {
         largeurBouton = (int)(Screen.width / 2.75f);
         hauteurBouton = (int)(Screen.height / 3.375f);
-        // Lower-left cell. On a 675 px tall screen the height is 200 and y is 350.
+        // Upper-left cell. On a 675 px tall screen the height is 200 and y is 350.
         Rect pos = new Rect(0, (1.75f) * hauteurBouton, largeurBouton, hauteurBouton);
         guiTexture.pixelInset = pos;
     }

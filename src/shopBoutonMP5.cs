@@ -8,7 +8,7 @@ public class shopBoutonMP5 : MonoBehaviour {
     {
         largeurBouton = (int)(Screen.width / 2.75f);
         hauteurBouton = (int)(Screen.height / 3.375f);
-        // Upper-left cell. On a 675 px tall screen the height is 200 and y is 150.
+        // Lower-left cell. On a 675 px tall screen the height is 200 and y is 150.
         Rect pos = new Rect(0,(0.75f)*hauteurBouton, largeurBouton, hauteurBouton);
         guiTexture.pixelInset = pos;
     }

@@ -14,7 +14,7 @@ public class textContact : MonoBehaviour {
 		hauteurBouton=Screen.height/5;
 		
 		guiText.fontSize=Screen.width/20;
-		// Right column, upper slot. At 800x480 the button is 340 wide, so x = 800 - 170 = 630 and
+		// Right column, middle slot. At 800x480 the button is 340 wide, so x = 800 - 170 = 630 and
 		// y = 240 - 48 - 4 = 188.
 		guiText.pixelOffset=new Vector2(Screen.width-largeurBouton/2, Screen.height/2 - hauteurBouton/2 -guiText.fontSize/10);
 		

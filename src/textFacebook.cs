@@ -14,7 +14,7 @@ public class textFacebook : MonoBehaviour {
 		hauteurBouton=Screen.height/5;
 		
 		guiText.fontSize=Screen.width/20;
-		// Same column as contact, mirrored below the middle. At 800x480, y = 240 + 48 - 4 = 284.
+		// Same column as contact, mirrored above the middle. At 800x480, y = 240 + 48 - 4 = 284.
 		guiText.pixelOffset=new Vector2(Screen.width-largeurBouton/2, Screen.height/2 + hauteurBouton/2 -guiText.fontSize/10);
 		
 		audio.clip=playClip;
