@@ -94,7 +94,7 @@ public class pubReign : MonoBehaviour
 		{
 			nbEchec = 0;
 			
-			// The shown code sets this flag after creation succeeds and clears it on a Windows
+			// adCreatedCallback sets this flag after creation succeeds and clears it on a Windows
 			// Phone failure. When it is set, the existing static ad is shown instead of building
 			// another.
 			if(StoredData.pubEnabled())
